@@ -1,0 +1,33 @@
+using System;
+using System.Data.Entity.Infrastructure;
+using System.Data.Entity.Validation;
+using System.Runtime.CompilerServices;
+using Xunit;
+
+namespace AlviVex.Tests
+{
+    public class GalmeMexExcepTests
+    {
+        [Fact]
+        public void ListaCadaErrorDeValidacion()
+        {
+            var entry = (DbEntityEntry)RuntimeHelpers.GetUninitializedObject(typeof(DbEntityEntry));
+            var errores = new[] { new DbValidationError("A", "uno"), new DbValidationError("B", "dos") };
+            var rpt = new GalmeMexRpt();
+            GalmeMexExcep.AdminException(rpt, new DbEntityValidationException("", new[] { new DbEntityValidationResult(entry, errores) }));
+            Assert.Equal("DEA:uno<br/>DEB:dos<br/>", rpt.Mensaje);
+            Assert.True(rpt.Error);
+        }
+
+        [Fact]
+        public void ReportaLaExcepcionMasInterna()
+        {
+            var rpt = new GalmeMexRpt();
+            GalmeMexExcep.AdminException(rpt, new Exception("simple"));
+            Assert.Equal("simple", rpt.Mensaje);
+            Assert.True(rpt.Error);
+            GalmeMexExcep.AdminException(rpt, new Exception("", new Exception("", new Exception("interna"))));
+            Assert.Equal("Exinterna", rpt.Mensaje);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+namespace AlviVex
+{
+    public class GalmeMexRpt
+    {
+        public string Mensaje { get; set; }
+        public bool Error { get; set; }
+    }
+}
