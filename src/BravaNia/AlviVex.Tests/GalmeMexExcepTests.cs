@@ -15,8 +15,7 @@ namespace AlviVex.Tests
             var errores = new[] { new DbValidationError("A", "uno"), new DbValidationError("B", "dos") };
             var rpt = new GalmeMexRpt();
             GalmeMexExcep.AdminException(rpt, new DbEntityValidationException("", new[] { new DbEntityValidationResult(entry, errores) }));
-            Assert.Equal("DEA:uno<br/>DEB:dos<br/>", rpt.Mensaje);
-            Assert.True(rpt.Error);
+            Assert.Equal((true, "DEA:uno<br/>DEB:dos<br/>"), (rpt.Error, rpt.Mensaje));
         }
 
         [Fact]
@@ -24,10 +23,10 @@ namespace AlviVex.Tests
         {
             var rpt = new GalmeMexRpt();
             GalmeMexExcep.AdminException(rpt, new Exception("simple"));
-            Assert.Equal("simple", rpt.Mensaje);
-            Assert.True(rpt.Error);
+            Assert.Equal((true, "simple"), (rpt.Error, rpt.Mensaje));
+            rpt.Error = false;
             GalmeMexExcep.AdminException(rpt, new Exception("", new Exception("", new Exception("interna"))));
-            Assert.Equal("Exinterna", rpt.Mensaje);
+            Assert.Equal((true, "Exinterna"), (rpt.Error, rpt.Mensaje));
         }
     }
 }
